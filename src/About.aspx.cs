@@ -1,0 +1,11 @@
+namespace InfragisticsTests
+{
+    using System;
+
+    public partial class About : System.Web.UI.Page
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+        }
+    }
+}
