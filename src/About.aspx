@@ -1,2 +1,2 @@
-<%@ Page Language="C#" MasterPageFile="~/Site.Master" Inherits="InfragisticsTests.About" %>
+<%@ Page MasterPageFile="~/Site.Master" Inherits="InfragisticsTests.About" %>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server"><h2>About</h2></asp:Content>

@@ -1,1 +1,1 @@
-<%@ Application Language="C#" Inherits="InfragisticsTests.Global" %>
+<%@ Application Inherits="InfragisticsTests.Global" %>

@@ -1,5 +1,4 @@
-// Stand-in for the commercial control library's data tree: a TreeView that data binding fills
-// with one node per item of a hierarchical data source, as its DataTreeNodeBinding says.
+// Stand-in for the commercial control library's data tree: a TreeView filled by DataTreeNodeBinding.
 namespace Infragistics.Web.UI.NavigationControls
 {
     using System;

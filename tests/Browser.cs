@@ -1,44 +1,38 @@
 namespace SiteTests;
 
-using System.Net;
 using System.Text.RegularExpressions;
 
-// Keeps cookies, follows no redirect, and posts a page's form back with its hidden fields.
+// Keeps cookies, follows no redirect (Location: its path and query), and posts the page back with its hidden fields.
 public sealed class Browser
 {
     private readonly HttpClient client = new(new HttpClientHandler { AllowAutoRedirect = false }) { BaseAddress = new(SiteFixture.Address) };
-    private Uri url = new(SiteFixture.Address);
+    private string path = "";
 
     public string Page { get; private set; } = "";
 
-    // Path and query that the last answer redirects to.
-    public string? Location { get; private set; }
+    public string Location { get; private set; }
 
-    public Task<string> Get(string path) => Send(new(HttpMethod.Get, path));
+    public Task<string> Get(string path) => Send(new(HttpMethod.Get, this.path = path));
 
-    // Names a field by the last segment of its name: "UserName" for "ctl00$MainContent$LoginUser$UserName".
+    // Names a field by the last part of its name: "UserName" for "ctl00$MainContent$LoginUser$UserName".
     public Task<string> Post(params (string Name, string Value)[] fields)
     {
-        var form = new Dictionary<string, string>();
-        foreach (Match input in Regex.Matches(Page, "<input [^>]*>"))
-        {
-            var name = Attribute(input.Value, "name");
-            var field = fields.FirstOrDefault(f => f.Name == name.Split('$')[^1]);
-            if (field.Name != null) form[name] = field.Value;
-            else if (input.Value.Contains("\"hidden\"")) form[name] = Attribute(input.Value, "value");
-        }
-        var action = new Uri(url, Attribute(Regex.Match(Page, "<form [^>]*>").Value, "action"));
-        return Send(new(HttpMethod.Post, action) { Content = new FormUrlEncodedContent(form) });
+        var form = Regex.Matches(Page, "type=\"hidden\" name=\"([^\"]*)\"[^>]*value=\"([^\"]*)\"").ToDictionary(m => m.Groups[1].Value, m => m.Groups[2].Value);
+        foreach (var (name, value) in fields) form[Regex.Match(Page, $"name=\"([^\"]*\\b{name})\"").Groups[1].Value] = value;
+        return Send(new(HttpMethod.Post, path) { Content = new FormUrlEncodedContent(form) });
+    }
+
+    public async Task<string> Submit(string path, params (string Name, string Value)[] fields)
+    {
+        await Get(path);
+        await Post(fields);
+        return Location;
     }
 
     private async Task<string> Send(HttpRequestMessage request)
     {
         var response = await client.SendAsync(request);
-        url = request.RequestUri!;
-        Location = response.Headers.Location is { } to ? new Uri(url, to).PathAndQuery : null;
+        Location = response.Headers.Location is { } to ? new Uri(client.BaseAddress, to).PathAndQuery : null;
         return Page = await response.Content.ReadAsStringAsync();
     }
-
-    private static string Attribute(string tag, string name) =>
-        WebUtility.HtmlDecode(Regex.Match(tag, " " + name + "=\"([^\"]*)\"").Groups[1].Value);
 }

@@ -2,7 +2,7 @@ namespace SiteTests;
 
 using System.Diagnostics;
 
-// Runs start.sh, waits until the home page answers, and at the end stops it with its whole process tree.
+// Runs start.sh, and at the end stops it with its whole process tree.
 public sealed class SiteFixture : IDisposable
 {
     public const string Address = "http://127.0.0.1:8080/";
@@ -12,17 +12,11 @@ public sealed class SiteFixture : IDisposable
     public SiteFixture()
     {
         using var client = new HttpClient();
-        for (var tries = 0; tries < 300; tries++, Thread.Sleep(1000))
+        for (var tries = 0; !client.GetAsync(Address).ContinueWith(answer => answer.IsCompletedSuccessfully && answer.Result.IsSuccessStatusCode).Result; tries++)
         {
-            try
-            {
-                if (client.GetAsync(Address).Result.IsSuccessStatusCode) return;
-            }
-            catch (AggregateException)
-            {
-            }
+            if (tries == 300) throw new TimeoutException("The site did not start");
+            Thread.Sleep(1000);
         }
-        throw new TimeoutException("The site did not start");
     }
 
     public void Dispose() => site.Kill(entireProcessTree: true);

@@ -1,0 +1,2 @@
+<%@ Page MasterPageFile="~/Site.Master" Inherits="InfragisticsTests.Account.ChangePasswordSuccess" %>
+<asp:Content ContentPlaceHolderID="MainContent" runat="server">Your password has been changed.</asp:Content>
