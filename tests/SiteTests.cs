@@ -32,7 +32,7 @@ public class SiteTests : IClassFixture<SiteFixture>
         Assert.Contains("Welcome <span>" + user + "<", await browser.Get("About.aspx"));
         Assert.Null(await Register(other, user));
         Assert.Contains("Please enter a different user name", other.Page);
-        Assert.Equal("/", await Register(other, NewUser()));
+        Assert.Equal("/", await Register(other, NewUser(), "?ReturnUrl=http://example.com/x"));
     }
 
     [Fact]
