@@ -2,6 +2,5 @@
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
 <asp:CreateUserWizard ID="RegisterUser" OnCreatedUser="RegisterUser_CreatedUser" runat="server"><WizardSteps>
 <asp:CreateUserWizardStep ID="RegisterUserWizardStep" runat="server" />
-<asp:CompleteWizardStep runat="server" />
 </WizardSteps></asp:CreateUserWizard>
 </asp:Content>

@@ -15,7 +15,7 @@ namespace InfragisticsTests.Account
             FormsAuthentication.SetAuthCookie(RegisterUser.UserName, false /* createPersistentCookie */);
 
             string continueUrl = RegisterUser.ContinueDestinationPageUrl;
-            if (String.IsNullOrEmpty(continueUrl) || continueUrl[0] != '/' || continueUrl.StartsWith("//") || continueUrl.StartsWith("/\\"))
+            if (String.IsNullOrEmpty(continueUrl) || !continueUrl.StartsWith("/") || continueUrl.StartsWith("//") || continueUrl.StartsWith("/\\"))
             {
                 continueUrl = "~/";
             }
